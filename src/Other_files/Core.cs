@@ -1,0 +1,134 @@
+using System;
+
+public partial class CoreHandle : ICloneable, IDisposable
+{
+	private IntPtr mnpFace;
+
+	public virtual object Clone()
+	{
+		return new CoreHandle(this);
+	}
+
+	public static implicit operator bool(CoreHandle handle)
+	{
+		return handle != null && handle.mnpFace != IntPtr.Zero;
+	}
+
+	public unsafe ValmeTo.Core* op_MemberSelection()
+	{
+		return (ValmeTo.Core*)mnpFace.ToPointer();
+	}
+
+	private unsafe void Release()
+	{
+		if (mnpFace != IntPtr.Zero)
+		{
+			void* face = mnpFace.ToPointer();
+			mnpFace = IntPtr.Zero;
+			Module1.pd((BaseFace*)face);
+		}
+	}
+
+	protected virtual void Dispose(bool disposing)
+	{
+		Release();
+	}
+
+	public void Dispose()
+	{
+		Dispose(true);
+		GC.SuppressFinalize(this);
+	}
+
+	~CoreHandle()
+	{
+		Dispose(false);
+	}
+}
+
+public partial class FaceHandle : ICloneable, IDisposable
+{
+	private IntPtr mnpFace;
+
+	public virtual object Clone()
+	{
+		return new FaceHandle(this);
+	}
+
+	public static implicit operator bool(FaceHandle handle)
+	{
+		return handle != null && handle.mnpFace != IntPtr.Zero;
+	}
+
+	private unsafe void Release()
+	{
+		if (mnpFace != IntPtr.Zero)
+		{
+			void* face = mnpFace.ToPointer();
+			mnpFace = IntPtr.Zero;
+			Module1.pd((BaseFace*)face);
+		}
+	}
+
+	protected virtual void Dispose(bool disposing)
+	{
+		Release();
+	}
+
+	public void Dispose()
+	{
+		Dispose(true);
+		GC.SuppressFinalize(this);
+	}
+
+	~FaceHandle()
+	{
+		Dispose(false);
+	}
+}
+
+public partial class RegWizardHandle : ICloneable, IDisposable
+{
+	private IntPtr mnpFace;
+
+	public virtual object Clone()
+	{
+		return new RegWizardHandle(this);
+	}
+
+	public static implicit operator bool(RegWizardHandle handle)
+	{
+		return handle != null && handle.mnpFace != IntPtr.Zero;
+	}
+
+	public unsafe ValmeTo.RegWizard* op_MemberSelection()
+	{
+		return (ValmeTo.RegWizard*)mnpFace.ToPointer();
+	}
+
+	private unsafe void Release()
+	{
+		if (mnpFace != IntPtr.Zero)
+		{
+			void* face = mnpFace.ToPointer();
+			mnpFace = IntPtr.Zero;
+			Module1.pd((BaseFace*)face);
+		}
+	}
+
+	protected virtual void Dispose(bool disposing)
+	{
+		Release();
+	}
+
+	public void Dispose()
+	{
+		Dispose(true);
+		GC.SuppressFinalize(this);
+	}
+
+	~RegWizardHandle()
+	{
+		Dispose(false);
+	}
+}
