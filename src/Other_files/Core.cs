@@ -4,6 +4,20 @@ public partial class CoreHandle : ICloneable, IDisposable
 {
 	private IntPtr mnpFace;
 
+	// takes over the reference that the caller hands in
+	public unsafe CoreHandle(ValmeTo.Core* face)
+	{
+		mnpFace = new IntPtr(face);
+	}
+
+	// holds the same face as handle, with a reference of its own
+	public unsafe CoreHandle(CoreHandle handle)
+	{
+		mnpFace = handle.mnpFace;
+		if (mnpFace != IntPtr.Zero)
+			Module1.pu((BaseFace*)mnpFace.ToPointer());
+	}
+
 	public virtual object Clone()
 	{
 		return new CoreHandle(this);
@@ -50,6 +64,20 @@ public partial class FaceHandle : ICloneable, IDisposable
 {
 	private IntPtr mnpFace;
 
+	// takes over the reference that the caller hands in
+	public unsafe FaceHandle(BaseFace* face)
+	{
+		mnpFace = new IntPtr(face);
+	}
+
+	// holds the same face as handle, with a reference of its own
+	public unsafe FaceHandle(FaceHandle handle)
+	{
+		mnpFace = handle.mnpFace;
+		if (mnpFace != IntPtr.Zero)
+			Module1.pu((BaseFace*)mnpFace.ToPointer());
+	}
+
 	public virtual object Clone()
 	{
 		return new FaceHandle(this);
@@ -90,6 +118,20 @@ public partial class FaceHandle : ICloneable, IDisposable
 public partial class RegWizardHandle : ICloneable, IDisposable
 {
 	private IntPtr mnpFace;
+
+	// takes over the reference that the caller hands in
+	public unsafe RegWizardHandle(ValmeTo.RegWizard* face)
+	{
+		mnpFace = new IntPtr(face);
+	}
+
+	// holds the same face as handle, with a reference of its own
+	public unsafe RegWizardHandle(RegWizardHandle handle)
+	{
+		mnpFace = handle.mnpFace;
+		if (mnpFace != IntPtr.Zero)
+			Module1.pu((BaseFace*)mnpFace.ToPointer());
+	}
 
 	public virtual object Clone()
 	{

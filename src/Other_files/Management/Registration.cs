@@ -14,6 +14,12 @@ namespace ZensaRo
 		public static System.UInt32 SHOW_FLDNAMES  = 4;
 	}
 
+	// how a registration submits its form
+	public enum AutoSubmitType {}
+
+	// the kind of a registration
+	public enum RegType {}
+
 	public class Registration
 	{
 		// Name
@@ -69,6 +75,18 @@ namespace ZensaRo
 	};
 	
 	
+	// the state of a field's check box
+	public enum CheckBoxState {}
+
+	// the kind of a registered field
+	public enum FieldType {}
+
+	// which custom field a field stands for
+	public enum CustomFieldType {}
+
+	// how a field is filled
+	public enum FillType {}
+
 	// RegistrationDetails
 	public class RegistrationField
 	{
