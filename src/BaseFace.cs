@@ -25,17 +25,17 @@ namespace ValmeTo
 }
 
 // this class counts the references on native faces
-public static unsafe class Module1
+public static unsafe class FaceReferences
 {
 	// drops one reference and frees the face when the last one goes
-	public static void pd(BaseFace* face)
+	public static void Release(BaseFace* face)
 	{
 		if (Interlocked.Decrement(ref face->mRefs) == 0)
 			Marshal.FreeHGlobal((IntPtr)face);
 	}
 
 	// adds one reference
-	public static void pu(BaseFace* face)
+	public static void AddRef(BaseFace* face)
 	{
 		Interlocked.Increment(ref face->mRefs);
 	}

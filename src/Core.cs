@@ -15,7 +15,7 @@ public partial class CoreHandle : ICloneable, IDisposable
 	{
 		mnpFace = handle.mnpFace;
 		if (mnpFace != IntPtr.Zero)
-			Module1.pu((BaseFace*)mnpFace.ToPointer());
+			FaceReferences.AddRef((BaseFace*)mnpFace.ToPointer());
 	}
 
 	public virtual object Clone()
@@ -39,7 +39,7 @@ public partial class CoreHandle : ICloneable, IDisposable
 		{
 			void* face = mnpFace.ToPointer();
 			mnpFace = IntPtr.Zero;
-			Module1.pd((BaseFace*)face);
+			FaceReferences.Release((BaseFace*)face);
 		}
 	}
 
@@ -75,7 +75,7 @@ public partial class FaceHandle : ICloneable, IDisposable
 	{
 		mnpFace = handle.mnpFace;
 		if (mnpFace != IntPtr.Zero)
-			Module1.pu((BaseFace*)mnpFace.ToPointer());
+			FaceReferences.AddRef((BaseFace*)mnpFace.ToPointer());
 	}
 
 	public virtual object Clone()
@@ -94,7 +94,7 @@ public partial class FaceHandle : ICloneable, IDisposable
 		{
 			void* face = mnpFace.ToPointer();
 			mnpFace = IntPtr.Zero;
-			Module1.pd((BaseFace*)face);
+			FaceReferences.Release((BaseFace*)face);
 		}
 	}
 
@@ -130,7 +130,7 @@ public partial class RegWizardHandle : ICloneable, IDisposable
 	{
 		mnpFace = handle.mnpFace;
 		if (mnpFace != IntPtr.Zero)
-			Module1.pu((BaseFace*)mnpFace.ToPointer());
+			FaceReferences.AddRef((BaseFace*)mnpFace.ToPointer());
 	}
 
 	public virtual object Clone()
@@ -154,7 +154,7 @@ public partial class RegWizardHandle : ICloneable, IDisposable
 		{
 			void* face = mnpFace.ToPointer();
 			mnpFace = IntPtr.Zero;
-			Module1.pd((BaseFace*)face);
+			FaceReferences.Release((BaseFace*)face);
 		}
 	}
 
